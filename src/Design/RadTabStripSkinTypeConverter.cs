@@ -57,7 +57,7 @@ namespace Telerik.WebControls.Design
 
         public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
         {
-            return !(context == null);
+            return context != null;
         }
 
         public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
