@@ -59,8 +59,7 @@ namespace Telerik.WebControls.Ide.Common.RadTabStrip
                 // Loads the project properties before the property lookup that follows.
                 services.GetActiveProjectProperties();
 
-                object urlProp = null;
-                urlProp = services.GetProjectPropertyByName("URL");
+                object urlProp = services.GetProjectPropertyByName("URL");
                 if (urlProp != null)
                 {
                     // Yields null if the property value is not a string.
